@@ -18,9 +18,9 @@ public static class Scene {
 		gun = new GameObject ("Gun").AddComponent<GunRay> ();
 		gun.transform.rotation = new Vector3 (90, 0, 0);
 		gun.projectile = new GameObject ("Missile").AddComponent<Rigidbody> ();
-		new GameObject ("Player").AddComponent<Collider> ().transform.position = new Vector3 (0, 0, 15);
 		man = new GameObject ("Man").AddComponent<PingPong> ();
 		man.transform.position = new Vector3 (0, 0, 9);
+		new GameObject ("Player").AddComponent<Collider> ().transform.position = new Vector3 (0, 0, 15);
 		turret.Start ();
 		gun.Start ();
 		man.Start ();
