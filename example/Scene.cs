@@ -10,11 +10,12 @@ public static class Scene {
 
 	public static void Layout () {
 		GameObject.all.Clear ();
+		Time.time = 0;
 		turret = new GameObject ("Turret").AddComponent<Turret> ();
 		turret.fireTrail = new GameObject ("FireTrail").transform;
 		turret.fireTrail.gameObject.SetActive (false);
 		new GameObject ("ServoSound").AddComponent<AudioSource> ();
-		// Turned 90 degrees about x, the gun's up axis points at the Player.
+		// Turned 90 degrees about x, the gun's up axis aims at the Player.
 		gun = new GameObject ("Gun").AddComponent<GunRay> ();
 		gun.transform.rotation = new Vector3 (90, 0, 0);
 		gun.projectile = new GameObject ("Missile").AddComponent<Rigidbody> ();

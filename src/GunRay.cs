@@ -35,7 +35,7 @@ public void Update ()
 dirF = gunTransform.TransformDirection(new Vector3(0, 1, 0));
 	// Only the nearest collider within 18 units counts, so anything in front of the player blocks
 	// the shot.
-	if (Physics.Raycast(thisTransform.position, dirF, out hitF, 18))
+	if (Time.time > keyPress && Physics.Raycast(thisTransform.position, dirF, out hitF, 18))
 			if (hitF.collider.name == "Player") {
 			print("Fire at Player");
 			Rigidbody missile = null;

@@ -12,7 +12,6 @@ public struct Vector3 {
 }
 
 public class GameObject {
-	// The scene: every object made.
 	public static List<GameObject> all = new List<GameObject> ();
 	public string name;
 	public bool activeSelf = true;
@@ -49,7 +48,7 @@ public class MonoBehaviour : Component {
 }
 
 public class Transform : Component {
-	// Euler angles in degrees, applied about z, then x, then y.
+	// Euler angles in degrees, applied about z, x, then y.
 	public Vector3 position, rotation, localScale = new Vector3 (1, 1, 1);
 	public Vector3 TransformDirection (Vector3 v) {
 		Turn (ref v.x, ref v.y, rotation.z);
@@ -76,7 +75,7 @@ public struct RaycastHit { public Collider collider; }
 public static class Time { public static float time; }
 
 public static class Physics {
-	// The nearest active Collider, a sphere of radius 0.5, that the ray (d of length 1) enters within maxDistance from outside.
+	// The nearest active Collider (radius 0.5 ball) that the ray (d of length 1) enters from outside within maxDistance.
 	public static bool Raycast (Vector3 o, Vector3 d, out RaycastHit hit, float maxDistance) {
 		hit = new RaycastHit ();
 		foreach (GameObject g in GameObject.all) {

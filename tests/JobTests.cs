@@ -20,17 +20,21 @@ public class JobTests {
 	[Fact]
 	public void GunFiresAtPlayer () {
 		Scene.Layout ();
+		Time.time = 2;
 		Scene.gun.Update ();
-		Assert.Equal ("(0.0, 0.0, 10.0)", GameObject.Find ("Missile(Clone)").GetComponent<Rigidbody> ().velocity.ToString ());
+		Scene.gun.Update ();
+		Assert.Equal ("(0.0, 0.0, 10.0)", Assert.Single (GameObject.all, g => g.name == "Missile(Clone)").GetComponent<Rigidbody> ().velocity.ToString ());
 	}
 
 	[Fact]
 	public void GunHoldsFireWhenBlockedOrOutOfReach () {
 		Scene.Layout ();
 		Scene.man.gameObject.AddComponent<Collider> ();
+		Time.time = 2;
 		Scene.gun.Update ();
 		Scene.man.gameObject.SetActive (false);
 		GameObject.Find ("Player").transform.position = new Vector3 (0, 0, 19);
+		Time.time = 3;
 		Scene.gun.Update ();
 		Assert.Null (GameObject.Find ("Missile(Clone)"));
 	}
