@@ -47,5 +47,4 @@ dirF = gunTransform.TransformDirection(new Vector3(0, 1, 0));
 	if (Time.time > keyPress)
 		keyPress = Time.time + 0.1f;
 }
-public void Main () {}
 }

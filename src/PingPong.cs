@@ -31,5 +31,4 @@ dirF = thisTransform.TransformDirection(new Vector3(0, 0, 1));
 				thisTransform.Rotate(new Vector3 (0,180,0));
 		}
 }
-public void Main () {}
 }

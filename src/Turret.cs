@@ -49,5 +49,4 @@ gears.audio.Play();
 		fireTrail.gameObject.SetActive (true);
 		fireTrail.localScale = new Vector3(5.1f,50.1f,15.5f);
 }
-public void Main () {}
 }
