@@ -38,8 +38,7 @@ dirF = gunTransform.TransformDirection(new Vector3(0, 1, 0));
 	if (Time.time > keyPress && Physics.Raycast(thisTransform.position, dirF, out hitF, 18))
 			if (hitF.collider.name == "Player") {
 			print("Fire at Player");
-			Rigidbody missile = null;
-			missile=(Rigidbody)Instantiate(projectile, transform.position, transform.rotation);
+			Rigidbody missile = Instantiate (projectile, transform.position, transform.rotation);
 			// Launch speed is 10 units per second along this object's local up.
 			missile.velocity = transform.TransformDirection(Vector3.up*10);
 			}
