@@ -32,7 +32,7 @@ gunTransform = GameObject.Find ("Gun").transform;
 public void Update ()
 {
 	// set direction to "gun" facing direction
-dirF = gunTransform.TransformDirection(new Vector3(0, 1, 0));
+dirF = gunTransform.TransformDirection(Vector3.up);
 	// Only the nearest collider within 18 units counts, so anything in front of the player blocks
 	// the shot.
 	if (Time.time > keyPress && Physics.Raycast(thisTransform.position, dirF, out hitF, 18))

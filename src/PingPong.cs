@@ -16,7 +16,7 @@ thisTransform = transform;
 public void Update ()
 {
 	// set direction to facing direction
-dirF = thisTransform.TransformDirection(new Vector3(0, 0, 1));
+dirF = thisTransform.TransformDirection(Vector3.forward);
 	// Only the nearest collider within 10 units along local forward is checked.
 	if (Physics.Raycast(thisTransform.position, dirF, out hitF, 10))
 			if (hitF.collider.name == "Player") {

@@ -6,6 +6,7 @@ namespace UnityEngine {
 public struct Vector3 {
 	public float x, y, z;
 	public static Vector3 up = new Vector3 (0, 1, 0);
+	public static Vector3 forward = new Vector3 (0, 0, 1);
 	public Vector3 (float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
 	public static Vector3 operator * (Vector3 v, float d) => new Vector3 (v.x * d, v.y * d, v.z * d);
 	public override string ToString () => $"({x:F1}, {y:F1}, {z:F1})";
