@@ -17,11 +17,11 @@ private Transform gunTransform;
 private GameObject gears;
 private GameObject turret; 
 
-private float keyPress;
+private float nextFireTime;
 
 public void Start () {
 	// start count down for next fire else source will play continously
-keyPress = Time.time + 1;
+nextFireTime = Time.time + 1;
 thisTransform = transform;
 offset = new Vector3 (0.00f, 8.50f, 5.0f);
 turret = GameObject.Find ("Turret");
@@ -35,7 +35,7 @@ public void Update ()
 dirF = gunTransform.TransformDirection(Vector3.up);
 	// Only the nearest collider within 18 units counts, so anything in front of the player blocks
 	// the shot.
-	if (Time.time > keyPress && Physics.Raycast(thisTransform.position, dirF, out hitF, 18))
+	if (Time.time > nextFireTime && Physics.Raycast(thisTransform.position, dirF, out hitF, 18))
 			if (hitF.collider.name == "Player") {
 			print("Fire at Player");
 			Rigidbody missile = Instantiate (projectile, transform.position, transform.rotation);
@@ -43,7 +43,7 @@ dirF = gunTransform.TransformDirection(Vector3.up);
 			missile.velocity = transform.TransformDirection(Vector3.up*10);
 			}
 	// set next fire call time
-	if (Time.time > keyPress)
-		keyPress = Time.time + 0.1f;
+	if (Time.time > nextFireTime)
+		nextFireTime = Time.time + 0.1f;
 }
 }

@@ -17,11 +17,11 @@ private Transform gunTransform;
 private GameObject gears;
 private GameObject turret; 
 
-private float keyPress;
+private float nextFireTime;
 
 public void Start () {
 	// start count down for next fire else source will play continously
-keyPress = Time.time + 1;
+nextFireTime = Time.time + 1;
 thisTransform = transform;
 offset = new Vector3 (0.00f, 8.50f, 5.0f);
 turret = GameObject.Find ("Turret");
@@ -31,9 +31,9 @@ gunTransform = GameObject.Find ("Gun").transform;
 public void Update ()
 {
 	// set next fire call time
-	if (Time.time > keyPress){
+	if (Time.time > nextFireTime){
 		// Runs SearchAndFire at most once a second, the first about one second after Start.
-		keyPress = Time.time + 1.0f;
+		nextFireTime = Time.time + 1.0f;
 		SearchAndFire();
 	}
 }
